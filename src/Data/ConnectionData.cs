@@ -1,0 +1,7 @@
+using System.Runtime.Serialization;
+
+namespace SELDANOR.Data
+{
+    [DataContract]
+    public class ConnectionData { }
+}

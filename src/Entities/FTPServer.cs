@@ -1,0 +1,7 @@
+using System.Runtime.Serialization;
+
+namespace SELDANOR.Platform.Entities
+{
+    [DataContract]
+    public class FTPServer { }
+}

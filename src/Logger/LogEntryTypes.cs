@@ -1,0 +1,4 @@
+namespace SELDANOR.Logger
+{
+    public enum LogEntryTypes { }
+}
