@@ -28,6 +28,8 @@ namespace SELDANOR.Deploy.Soldavik.Stubs
                     hosts = new List<ServiceHost>
                     {
                         Host(typeof(DatabaseService), typeof(IDatabaseService), new BasicHttpBinding(), "http://localhost:8731/services/SELDANOR.Deploy.Soldavik.Services.DatabaseService"),
+                        Host(typeof(LicensingService), typeof(ILicensingService), new BasicHttpBinding(), "http://localhost:8731/services/LicensingService"),
+                        Host(typeof(DeployMasterService), typeof(IDeployMasterService), new BasicHttpBinding(), "http://localhost:8731/services/DeployMasterService"),
                         Host(typeof(StreamService), typeof(IStreamService), streamed, "net.tcp://localhost:8732/services/StreamService"),
                     };
                 }

@@ -21,18 +21,12 @@ namespace SELDANOR.Deploy.Soldavik.Consumer.Tests
         static readonly Guid Delta = new Guid("c0000000-0000-0000-0000-000000000003");
         static readonly Guid Cobalt = new Guid("c0000000-0000-0000-0000-000000000010");
         static readonly Guid Echo = new Guid("c0000000-0000-0000-0000-000000000011");
-        static readonly StringWriter Printed = new StringWriter();
 
         readonly DatabaseServiceConsumer consumer = new DatabaseServiceConsumer("localhost:8731");
 
-        static DatabaseServiceConsumerTests()
-        {
-            Console.SetOut(TextWriter.Synchronized(Printed));
-        }
-
         public DatabaseServiceConsumerTests()
         {
-            StubHosts.Open();
+            Stubs.Open();
         }
 
         [Fact]
@@ -120,7 +114,7 @@ namespace SELDANOR.Deploy.Soldavik.Consumer.Tests
             consumer.CancelAction(71);
             consumer.RetryAction(71, null, null);
 
-            Assert.Contains("Action 71: Running\nAction 72: Queued\nAction 71: Cancelled\nAction 72: Running\nAction 71: Queued", Printed.ToString().Replace("\r", ""));
+            Assert.Contains("Action 71: Running\nAction 72: Queued\nAction 71: Cancelled\nAction 72: Running\nAction 71: Queued", Stubs.Printed.ToString().Replace("\r", ""));
             Assert.ThrowsAny<FaultException>(() => consumer.CancelAction(70));
         }
 
@@ -133,7 +127,7 @@ namespace SELDANOR.Deploy.Soldavik.Consumer.Tests
             consumer.DeleteDatabase(Master, "ACME_HR");
 
             Assert.DoesNotContain(consumer.GetDatabases(Master, Acme, null), d => d.Name == "ACME_HR");
-            Assert.Contains("Deleted the files of database ACME_HR", Printed.ToString());
+            Assert.Contains("Deleted the files of database ACME_HR", Stubs.Printed.ToString());
             Assert.ThrowsAny<FaultException>(() => consumer.DeleteFiles(Master, "ACME_HR"));
         }
 

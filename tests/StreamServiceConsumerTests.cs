@@ -9,7 +9,7 @@ namespace SELDANOR.Deploy.Soldavik.Consumer.Tests
     {
         public StreamServiceConsumerTests()
         {
-            StubHosts.Open();
+            Stubs.Open();
         }
 
         [Fact]
