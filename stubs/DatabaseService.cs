@@ -330,9 +330,10 @@ namespace SELDANOR.Deploy.Soldavik.Stubs
                     return string.Empty;
                 }
                 var info = new XElement(company);
-                if (!string.IsNullOrWhiteSpace(users))
+                var named = Split(users);
+                if (named.Length > 0)
                 {
-                    info.Elements("User").Where(u => !Split(users).Contains((string)u.Attribute("Name"))).Remove();
+                    info.Elements("User").Where(u => !named.Contains((string)u.Attribute("Name"))).Remove();
                 }
                 return info.ToString();
             }
@@ -352,10 +353,11 @@ namespace SELDANOR.Deploy.Soldavik.Stubs
 
         static List<AdminUser> Users(Guid environmentId, Guid companyId, string databases, Func<XElement, bool> filter)
         {
+            var named = Split(databases);
             lock (Environments)
             {
                 return CompanyOf(environmentId, companyId).Elements("User")
-                    .Where(u => Split(databases).Contains((string)u.Attribute("Database")) && filter(u))
+                    .Where(u => named.Contains((string)u.Attribute("Database")) && filter(u))
                     .Select(u => new AdminUser { UserName = (string)u.Attribute("Name") }).ToList();
             }
         }

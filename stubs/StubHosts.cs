@@ -13,6 +13,7 @@ namespace SELDANOR.Deploy.Soldavik.Stubs
         /// </summary>
         public static readonly string WorkFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "work");
 
+        static readonly object Gate = new object();
         static List<ServiceHost> hosts;
 
         /// <summary>
@@ -20,7 +21,7 @@ namespace SELDANOR.Deploy.Soldavik.Stubs
         /// </summary>
         public static IEnumerable<ServiceHost> Open()
         {
-            lock (WorkFolder)
+            lock (Gate)
             {
                 if (hosts == null)
                 {
