@@ -18,8 +18,9 @@ namespace SELDANOR.Deploy.Soldavik.Consumer.Example
         public static void Main()
         {
             var database = new DatabaseServiceConsumer();
-            var company = database.GetCompanies(Master).First();
-            Console.WriteLine("Companies: " + string.Join(", ", database.GetCompanies(Master).Select(c => $"{c.Code} {c.Name}")));
+            var companies = database.GetCompanies(Master);
+            Console.WriteLine("Companies: " + string.Join(", ", companies.Select(c => $"{c.Code} {c.Name}")));
+            var company = companies.First();
 
             var source = database.GetDatabases(Master, company.Id, null).First().Name;
             var taskId = database.GenerateDatabasePackage(MasterSqlInstance, source);
