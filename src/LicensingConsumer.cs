@@ -15,10 +15,10 @@ namespace SELDANOR.Deploy.Soldavik.Consumer
 		/// Negative codes are the documented failure results of OccupyTenant; these constants let
 		/// callers tell those failures apart.
 		/// </summary>
-		public const Int32 InvalidLicenseCode = 123;
-		public const Int32 ExceededLimitException = 124;
-        public const Int32 LicenseNotFoundForDomain = 125;
-		public const Int32 FileNotFound = 150;
+		public const Int32 InvalidLicenseCode = -123;
+		public const Int32 ExceededLimitException = -124;
+        public const Int32 LicenseNotFoundForDomain = -125;
+		public const Int32 FileNotFound = -150;
 
 		/// <summary>
 		/// A limit code value that can be passed as limitCode to OccupyTenant and DeleteTenant.

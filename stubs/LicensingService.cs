@@ -30,17 +30,17 @@ namespace SELDANOR.Deploy.Soldavik.Stubs
     {
         public Response<int> OccupyTenant(Guid domainId, Guid applicationId, Guid tenantId, string userName, string action, string company, string role, string limitCode, string licenseKey, bool updateDate)
         {
-            return Refuse(nameof(OccupyTenant), licenseKey, -1);
+            return Refuse(nameof(OccupyTenant), licenseKey, LicensingConsumer.InvalidLicenseCode);
         }
 
         public Response<int> DeleteTenant(Guid domainId, Guid applicationId, Guid tenantId, string limitCode, string licenseKey)
         {
-            return Refuse(nameof(DeleteTenant), licenseKey, -1);
+            return Refuse(nameof(DeleteTenant), licenseKey, LicensingConsumer.InvalidLicenseCode);
         }
 
         public Response<int> DeleteTenantsForApplication(Guid domainId, Guid applicationId, string licenseKey, string limitCode)
         {
-            return Refuse(nameof(DeleteTenantsForApplication), licenseKey, -1);
+            return Refuse(nameof(DeleteTenantsForApplication), licenseKey, LicensingConsumer.InvalidLicenseCode);
         }
 
         public Response<bool> CheckApplicationInLicense(Guid domainId, Guid applicationId, string licenseKey)

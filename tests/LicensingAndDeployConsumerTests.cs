@@ -25,6 +25,7 @@ namespace SELDANOR.Deploy.Soldavik.Consumer.Tests
             var deleted = licensing.DeleteTenant(Domain, Application, Guid.NewGuid(), LicensingConsumer.NoOfCompanies);
 
             Assert.True(occupied.Result < 0);
+            Assert.Equal(LicensingConsumer.InvalidLicenseCode, occupied.Result);
             Assert.Equal(LicensingConsumer.InvalidLicenseCode, occupied.Code);
             Assert.Equal(LicensingConsumer.InvalidLicenseCode, deleted.Code);
         }
