@@ -392,9 +392,9 @@ namespace SELDANOR.Deploy.Soldavik.Consumer
                 //relative  path
                 const string relative = "/services/SELDANOR.Deploy.Soldavik.Services.DatabaseService";
                 //absolute web service
-                var w = string.Format("http://{0}{1}", SoldavikIP, relative);
+                var address = string.Format("http://{0}{1}", SoldavikIP, relative);
 
-                proxy.Endpoint.Address = new EndpointAddress(w);
+                proxy.Endpoint.Address = new EndpointAddress(address);
 
             }
 
